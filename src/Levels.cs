@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Levels : MonoBehaviour {
+	public int nomer;//Номер уровня
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Neudal : MonoBehaviour {
+
+	// Keeps its object across level loads (не удалять).
+	void Start () {
+		DontDestroyOnLoad (gameObject);
+	}
+}
