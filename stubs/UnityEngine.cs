@@ -89,7 +89,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
 
 		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
 	}
