@@ -20,7 +20,7 @@ public class Spawn : MonoBehaviour {
 	void Start () {
 		anim.Play ("Iddle", 0);
 		frog.GetComponent<SpriteRenderer>();
-		// Every six seconds, checks whether another repeating Inst should start.
+		// Every six seconds, starts the repeating Inst if it isn't running yet.
 		InvokeRepeating ("InstProv", 0f, 6f);
 	}
 
@@ -71,7 +71,7 @@ public class Spawn : MonoBehaviour {
 
 	void InstProv(){
 		if (count < kollvo) {
-			if (anim.GetCurrentAnimatorStateInfo (0).IsName ("Iddle")) {
+			if (anim.GetCurrentAnimatorStateInfo (0).IsName ("Iddle") && !IsInvoking ("Inst")) {
 				InvokeRepeating ("Inst", 0f, 5.335f);
 			} 
 		}

@@ -115,6 +115,8 @@ namespace UnityEngine
 
 		public void CancelInvoke (string methodName) { Application.jobs.RemoveAll (j => j.owner == this && j.method == methodName); }
 
+		public bool IsInvoking (string methodName) { return Application.jobs.Exists (j => j.owner == this && j.method == methodName); }
+
 		// Runs the routine up to its first yield now, and the rest on later frames.
 		public void StartCoroutine (IEnumerator routine) {
 			Job j = new Job { owner = this, routine = routine };

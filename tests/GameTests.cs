@@ -67,10 +67,14 @@ public class GameTests {
 		Assert.Equal (7, imena.Count);
 	}
 
-	[Fact]
-	public void SpawnBlowsKollvoBubblesAndShowsTheTaskAt12 () {
+	// A Hand_Up short enough to be over at InstProv's check must not start a second Inst.
+	[Theory]
+	[InlineData (2.5f)]
+	[InlineData (1f)]
+	public void SpawnBlowsKollvoBubblesAndShowsTheTaskAt12 (float handUp) {
 		Zapusk (false, 5f);
 		Spawn s = Object.FindObjectOfType<Spawn> ();
+		s.anim.lengths["Hand_Up"] = handUp;
 		Text zadacha = s.zadacha.GetComponent<Text> ();
 		Application.Run (20f);
 		Assert.Equal (12, s.count);
