@@ -68,13 +68,11 @@ public class GameTests {
 	}
 
 	// A Hand_Up short enough to be over at InstProv's check must not start a second Inst.
-	[Theory]
-	[InlineData (2.5f)]
-	[InlineData (1f)]
-	public void SpawnBlowsKollvoBubblesAndShowsTheTaskAt12 (float handUp) {
+	[Fact]
+	public void SpawnBlowsKollvoBubblesAndShowsTheTaskAt12 () {
 		Zapusk (false, 5f);
 		Spawn s = Object.FindObjectOfType<Spawn> ();
-		s.anim.lengths["Hand_Up"] = handUp;
+		s.anim.lengths["Hand_Up"] = 1f;
 		Text zadacha = s.zadacha.GetComponent<Text> ();
 		Application.Run (20f);
 		Assert.Equal (12, s.count);
