@@ -56,7 +56,7 @@ public class GameTests {
 	public void ZadanieNamesTheColourItShows () {
 		Zapusk (false, 5f);
 		HashSet<string> imena = new HashSet<string> ();
-		for (int i = 0; i < 300 && imena.Count < 7; i++) {
+		for (int i = 0; i < 300 && imena.Count < Program.imena.Length; i++) {
 			Zadanie z = Object.FindObjectOfType<Zadanie> ();
 			Assert.Equal ("Pop only " + z.nazvanie + " bubbles!", z.GetComponent<Text> ().text);
 			Assert.Equal (Program.cveta[Array.IndexOf (Program.imena, z.nazvanie)], z.GetComponent<Text> ().color);
@@ -64,7 +64,7 @@ public class GameTests {
 			Application.LoadLevel (1);
 			Application.Run (0.04f);
 		}
-		Assert.Equal (7, imena.Count);
+		Assert.Equal (Program.imena.Length, imena.Count);
 	}
 
 	// A Hand_Up short enough to be over at InstProv's check must not start a second Inst.
